@@ -21,7 +21,7 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex.handler
 		public void command(int CmdCode, params object[] aoArg)
 		{
 			VALBEMEXSocketFactoryStubStruct ssfss = new VALBEMEXSocketFactoryStubStruct();
-			ssfss.CommandCode = 123;
+			ssfss.CommandCode = CmdCode;
 			ssfss.aoParam = aoArg;
 			
 			BinaryFormatter bf = new BinaryFormatter();
