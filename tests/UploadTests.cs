@@ -1,0 +1,59 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+namespace tests
+{
+	// UploadFileHandler in ASP.NET: fastcgi-mono-server4 behind nginx, as README starts them
+	public class UploadTests
+	{
+		const string Url = "http://127.0.0.1:8386/upload.ashx";
+
+		static string site()
+		{
+			DirectoryInfo di = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while( !File.Exists(Path.Combine(di.FullName, "src/vs/web.config")) )	di = di.Parent;
+			return Path.Combine(di.FullName, "src/vs/");
+		}
+
+		static string post(HttpClient hc, string sField, byte[] abFile)
+		{
+			MultipartFormDataContent mfdc = new MultipartFormDataContent();
+			mfdc.Add(new ByteArrayContent(abFile), sField, "posted.bin");
+			return hc.PostAsync(Url, mfdc).Result.Content.ReadAsStringAsync().Result;
+		}
+
+		[Fact]
+		public void PostedFileIsSaved()
+		{
+			string sSite = site(), sInput = Path.Combine(sSite, "data/input");
+			Process pFastCgi = Process.Start("fastcgi-mono-server4", "/applications=/:" + sSite + " /socket=tcp:127.0.0.1:9386");
+			Process.Start("nginx", "-p " + sSite + " -c nginx.conf").WaitForExit();
+			try
+			{
+				HttpClient hc = new HttpClient();
+				for( int i = 0; i < 600 && hc.GetAsync(Url).ContinueWith(t => t.IsFaulted || (int)t.Result.StatusCode == 502).Result; i++ )	Thread.Sleep(100);
+
+				byte[] abFile = { 1, 2, 3, 0, 255, 10 };
+				Match m = Regex.Match(post(hc, "imgFile", abFile), @"^\{success:true,path:'(/data/input/\d{14}_\d{4}\.bin)'\}$");
+				Assert.True(m.Success);
+				string sSaved = Path.Combine(sSite, m.Groups[1].Value.TrimStart('/'));
+				Assert.Equal(abFile, File.ReadAllBytes(sSaved));
+				File.Delete(sSaved);
+
+				int iFiles = Directory.GetFiles(sInput).Length;
+				Assert.Equal("", post(hc, "otherFile", abFile));
+				Assert.Equal(iFiles, Directory.GetFiles(sInput).Length);
+			}
+			finally
+			{
+				Process.Start("nginx", "-p " + sSite + " -c nginx.conf -s stop").WaitForExit();
+				pFastCgi.Kill();
+			}
+		}
+	}
+}
