@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net.Http;
 using System.Text.RegularExpressions;
-using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace tests
@@ -20,15 +20,15 @@ namespace tests
 			return Path.Combine(di.FullName, "src/vs/");
 		}
 
-		static string post(HttpClient hc, string sField, byte[] abFile)
+		static async Task<string> post(HttpClient hc, string sField, byte[] abFile)
 		{
 			MultipartFormDataContent mfdc = new MultipartFormDataContent();
 			mfdc.Add(new ByteArrayContent(abFile), sField, "posted.bin");
-			return hc.PostAsync(Url, mfdc).Result.Content.ReadAsStringAsync().Result;
+			return await (await hc.PostAsync(Url, mfdc)).Content.ReadAsStringAsync();
 		}
 
 		[Fact]
-		public void PostedFileIsSaved()
+		public async Task PostedFileIsSaved()
 		{
 			string sSite = site(), sInput = Path.Combine(sSite, "data/input");
 			Process pFastCgi = Process.Start("fastcgi-mono-server4", "/applications=/:" + sSite + " /socket=tcp:127.0.0.1:9386");
@@ -36,17 +36,17 @@ namespace tests
 			try
 			{
 				HttpClient hc = new HttpClient();
-				for( int i = 0; i < 600 && hc.GetAsync(Url).ContinueWith(t => t.IsFaulted || (int)t.Result.StatusCode == 502).Result; i++ )	Thread.Sleep(100);
+				for( int i = 0; i < 600 && await hc.GetAsync(Url).ContinueWith(t => t.IsFaulted || (int)t.Result.StatusCode == 502); i++ )	await Task.Delay(100);
 
 				byte[] abFile = { 1, 2, 3, 0, 255, 10 };
-				Match m = Regex.Match(post(hc, "imgFile", abFile), @"^\{success:true,path:'(/data/input/\d{14}_\d{4}\.bin)'\}$");
+				Match m = Regex.Match(await post(hc, "imgFile", abFile), @"^\{success:true,path:'(/data/input/\d{14}_\d{4}\.bin)'\}$");
 				Assert.True(m.Success);
 				string sSaved = Path.Combine(sSite, m.Groups[1].Value.TrimStart('/'));
 				Assert.Equal(abFile, File.ReadAllBytes(sSaved));
 				File.Delete(sSaved);
 
 				int iFiles = Directory.GetFiles(sInput).Length;
-				Assert.Equal("", post(hc, "otherFile", abFile));
+				Assert.Equal("", await post(hc, "otherFile", abFile));
 				Assert.Equal(iFiles, Directory.GetFiles(sInput).Length);
 			}
 			finally
