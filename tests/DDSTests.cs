@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using vs.com.dalbero.evdalor.telrerel.dci.valbemex.handler;
 using vs.com.dalbero.quabenex.telrerel.dci.post.net;
 using Xunit;
@@ -39,6 +42,16 @@ namespace tests
 			{
 				srv.stop();
 			}
+		}
+
+		[Fact]
+		public void MessageWithAnotherTypeIsRefused()
+		{
+			MemoryStream ms = new MemoryStream();
+			new BinaryFormatter().Serialize(ms, new VALBEMEXSocketFactoryStub.VALBEMEXSocketFactoryStubStruct { CommandCode = 7, aoParam = new object[] { "seven", new Version(1, 2) } });
+			int iCode;
+			object[] aoArg;
+			Assert.Throws<SerializationException>(() => new VALBEMEXSocketFactoryStub(null).command(ms.ToArray(), out iCode, out aoArg));
 		}
 	}
 }

@@ -20,10 +20,10 @@ namespace tests
 			return Path.Combine(di.FullName, "src/vs/");
 		}
 
-		static async Task<string> post(HttpClient hc, string sField, byte[] abFile)
+		static async Task<string> post(HttpClient hc, string sField, string sName, byte[] abFile)
 		{
 			MultipartFormDataContent mfdc = new MultipartFormDataContent();
-			mfdc.Add(new ByteArrayContent(abFile), sField, "posted.bin");
+			mfdc.Add(new ByteArrayContent(abFile), sField, sName);
 			return await (await hc.PostAsync(Url, mfdc)).Content.ReadAsStringAsync();
 		}
 
@@ -39,14 +39,15 @@ namespace tests
 				for( int i = 0; i < 600 && await hc.GetAsync(Url).ContinueWith(t => t.IsFaulted || (int)t.Result.StatusCode == 502); i++ )	await Task.Delay(100);
 
 				byte[] abFile = { 1, 2, 3, 0, 255, 10 };
-				Match m = Regex.Match(await post(hc, "imgFile", abFile), @"^\{success:true,path:'(/data/input/\d{14}_\d{4}\.bin)'\}$");
+				Match m = Regex.Match(await post(hc, "imgFile", "posted.PNG", abFile), @"^\{success:true,path:'(/data/input/\d{14}_\d{4}\.png)'\}$");
 				Assert.True(m.Success);
 				string sSaved = Path.Combine(sSite, m.Groups[1].Value.TrimStart('/'));
 				Assert.Equal(abFile, File.ReadAllBytes(sSaved));
 				File.Delete(sSaved);
 
 				int iFiles = Directory.GetFiles(sInput).Length;
-				Assert.Equal("", await post(hc, "otherFile", abFile));
+				Assert.Equal("", await post(hc, "otherFile", "posted.png", abFile));
+				Assert.Equal("", await post(hc, "imgFile", "posted.aspx", abFile));
 				Assert.Equal(iFiles, Directory.GetFiles(sInput).Length);
 			}
 			finally

@@ -169,7 +169,7 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex
 				}
 			}
 			Console.WriteLine("----------SHOW COUNTER");
-			foreach( string ex in m_dicsiSLBCount.Keys )	Console.WriteLine("key = {0}, value = {1}", ex, m_dicsiSLBCount[ex]);
+			lock( m_dicsiSLBCount )	foreach( string ex in m_dicsiSLBCount.Keys )	Console.WriteLine("key = {0}, value = {1}", ex, m_dicsiSLBCount[ex]);
 			Console.WriteLine("----------END");
 		}
 		
@@ -252,6 +252,7 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex
 					// SP_DEVICE_INTERFACE_DATA flexible array data's size to the method. 
 					// Once the retrieve succeed, we can know the size of the SP_DEVICE_INTERFACE_DETAIL_DATA.
 					bool bSuccess = Win32_HIDHelper.SetupDiEnumDeviceInterfaces( hDevInfo, IntPtr.Zero, ref gHID, (uint)uiMemberIndex, ref devInterfaceData);
+					if( !bSuccess )	break;
 					
 					string sDevicePath;
 					Win32_HIDHelper.SP_DEVINFO_DATA devInfo  = new Win32_HIDHelper.SP_DEVINFO_DATA();
@@ -274,10 +275,11 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex
 							ref ulRequiredLength,
 							devInfo);
 
-					if( !bSuccess )	break;
+					if( !bSuccess )	{ Marshal.FreeHGlobal(detailDataBuffer); break; }
 
-					IntPtr pDevicePathName = (IntPtr)((int)detailDataBuffer + 4);
+					IntPtr pDevicePathName = IntPtr.Add(detailDataBuffer, 4);
 					sDevicePath = Marshal.PtrToStringAuto(pDevicePathName);
+					Marshal.FreeHGlobal(detailDataBuffer);
 					alUsbAddrs.Add(sDevicePath);
 
 					if( TargetIdx != -1 )	break;

@@ -20,6 +20,7 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex.handler
             if (hpfRequestFile == null) return;
 
             string fileExt = System.IO.Path.GetExtension(hpfRequestFile.FileName).ToLower();
+            if (Array.IndexOf(new string[] { ".jpg", ".jpeg", ".png", ".gif", ".bmp" }, fileExt) < 0) return;
             string newFileName = System.DateTime.Now.ToString("yyyyMMddHHmmss_ffff", System.Globalization.DateTimeFormatInfo.InvariantInfo) + fileExt;
 
             hpfRequestFile.SaveAs(serverPath + newFileName);

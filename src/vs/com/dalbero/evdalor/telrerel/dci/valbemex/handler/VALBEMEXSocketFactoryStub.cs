@@ -28,11 +28,12 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex.handler
 			MemoryStream mstream = new MemoryStream();
 			bf.Serialize(mstream, ssfss);
 			
-			this.IDDSSocket.send(mstream.GetBuffer());
+			this.IDDSSocket.send(mstream.ToArray());
 		}
 		public void command(byte[] abData, out int CmdCode, out object[] aoArg)
 		{
 			BinaryFormatter bf = new BinaryFormatter();
+			bf.Binder = new VALBEMEXSocketFactoryStubStructBinder();
 			MemoryStream mstream = new MemoryStream(abData);
 			
 			VALBEMEXSocketFactoryStubStruct ssfss = bf.Deserialize(mstream) as VALBEMEXSocketFactoryStubStruct;
@@ -124,6 +125,15 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex.handler
 			public Object[] aoParam;
 			[NonSerialized]
 			public string sPrivate1;
+		}
+		// a command message holds this struct and its arguments; any other type is refused
+		class VALBEMEXSocketFactoryStubStructBinder : System.Runtime.Serialization.SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				if( typeName == typeof(VALBEMEXSocketFactoryStubStruct).FullName )	return typeof(VALBEMEXSocketFactoryStubStruct);
+				throw new System.Runtime.Serialization.SerializationException("type not allowed in a command: " + typeName);
+			}
 		}
 	}
 	
