@@ -169,7 +169,7 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex
 				}
 			}
 			Console.WriteLine("----------SHOW COUNTER");
-			lock( m_dicsiSLBCount )	foreach( string ex in m_dicsiSLBCount.Keys )	Console.WriteLine("key = {0}, value = {1}", ex, m_dicsiSLBCount[ex]);
+			lock( m_dicsiSLBCount )	foreach( string sAddr in m_dicsiSLBCount.Keys )	Console.WriteLine("key = {0}, value = {1}", sAddr, m_dicsiSLBCount[sAddr]);
 			Console.WriteLine("----------END");
 		}
 		
@@ -234,11 +234,11 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex
 			{
 				hDevInfo = Win32_HIDHelper.SetupDiGetClassDevs( ref gHID, 0, IntPtr.Zero, (Win32_HIDHelper.DIGCF.DIGCF_PRESENT | Win32_HIDHelper.DIGCF.DIGCF_DEVICEINTERFACE));
 				
-				int uiMemberIndex = -1;
+				int iMemberIndex = -1;
 				while( true )
 				{
-					uiMemberIndex++;
-					if( TargetIdx != -1 && uiMemberIndex != TargetIdx )	continue;
+					iMemberIndex++;
+					if( TargetIdx != -1 && iMemberIndex != TargetIdx )	continue;
 
 					// SP_DEVICE_INTERFACE_DETAIL_DATA's declaration could be in nature of flexible following element so we can't pass the structure directly to Interop API.
 					// To avoid retrieve buffer overlapped, we need to allocate the SP_DEVICE_INTERFACE_DETAIL_DATA variable into IntPtr first.
@@ -251,18 +251,18 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex
 					// When we access to the method SetupDiGetDeviceInterfaceDetail for the first time, we can only pass
 					// SP_DEVICE_INTERFACE_DATA flexible array data's size to the method. 
 					// Once the retrieve succeed, we can know the size of the SP_DEVICE_INTERFACE_DETAIL_DATA.
-					bool bSuccess = Win32_HIDHelper.SetupDiEnumDeviceInterfaces( hDevInfo, IntPtr.Zero, ref gHID, (uint)uiMemberIndex, ref devInterfaceData);
+					bool bSuccess = Win32_HIDHelper.SetupDiEnumDeviceInterfaces( hDevInfo, IntPtr.Zero, ref gHID, (uint)iMemberIndex, ref devInterfaceData);
 					if( !bSuccess )	break;
 					
 					string sDevicePath;
 					Win32_HIDHelper.SP_DEVINFO_DATA devInfo  = new Win32_HIDHelper.SP_DEVINFO_DATA();
 
-					int ulRequiredLength = 0;
-					bSuccess = Win32_HIDHelper.SetupDiGetDeviceInterfaceDetail(hDevInfo, ref devInterfaceData, IntPtr.Zero, 0, ref ulRequiredLength, devInfo);
+					int iRequiredLength = 0;
+					bSuccess = Win32_HIDHelper.SetupDiGetDeviceInterfaceDetail(hDevInfo, ref devInterfaceData, IntPtr.Zero, 0, ref iRequiredLength, devInfo);
 					
 
 					// Allocate memory for the hDevInfo and free them later
-					IntPtr detailDataBuffer =  Marshal.AllocHGlobal(ulRequiredLength);
+					IntPtr detailDataBuffer =  Marshal.AllocHGlobal(iRequiredLength);
 					Marshal.StructureToPtr(new Win32_HIDHelper.SP_DEVICE_INTERFACE_DETAIL_DATA() { cbSize = Marshal.SizeOf(typeof(Win32_HIDHelper.SP_DEVICE_INTERFACE_DETAIL_DATA)) }, 
 											detailDataBuffer, false);
 
@@ -271,8 +271,8 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex
 							hDevInfo,
 							ref devInterfaceData,
 							detailDataBuffer,
-							ulRequiredLength,
-							ref ulRequiredLength,
+							iRequiredLength,
+							ref iRequiredLength,
 							devInfo);
 
 					if( !bSuccess )	{ Marshal.FreeHGlobal(detailDataBuffer); break; }

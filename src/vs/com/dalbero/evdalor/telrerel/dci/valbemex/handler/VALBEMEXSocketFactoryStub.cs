@@ -88,7 +88,7 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex.handler
 			return bRet;
 		}
 
-		void onDataArrivedForClient(IDDSSocketService m_iddsss, byte[] abData)
+		void onDataArrivedForClient(IDDSSocketService iddsss, byte[] abData)
 		{
 			int CmdCode;
 			Object[] aoArg;
