@@ -69,7 +69,7 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex
 
 			try
 			{
-				IApplicationContext iac = ContextRegistry.GetContext();
+				ContextRegistry.GetContext();
 			}
 			catch( InvalidOperationException )
 			{
@@ -91,7 +91,7 @@ namespace vs.com.dalbero.evdalor.telrerel.dci.valbemex
 
 			Console.Out.WriteLine(Assembly.GetExecutingAssembly().FullName + ": start() is called.");
 
-			IApplicationContext iac = ContextRegistry.GetContext();
+			ContextRegistry.GetContext();
 			while( !IsStopped )
 			{
 				try
